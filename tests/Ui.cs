@@ -58,6 +58,7 @@ static class Ui
 	{
 		List<string> texts = new List<string>();
 		List<Form> answered = new List<Form>();
+		FileDialog files = Get<FileDialog>(form, "openFileDialog1");
 		Timer timer = new Timer();
 		timer.Interval = 20;
 		timer.Tick += delegate
@@ -76,7 +77,6 @@ static class Ui
 				}
 				else
 				{
-					FileDialog files = Get<FileDialog>(form, "openFileDialog1");
 					Button press = Get<Button>(files, answer is string ? "openSaveButton" : "cancelButton");
 					if (!press.CanSelect)
 					{
@@ -95,7 +95,7 @@ static class Ui
 				// The dialog opens in the answer's own folder, as a user would go there first. In a
 				// folder with pictures, Mono's dialog draws thumbnails on a second thread, and an
 				// answer given while it does so deadlocks.
-				Get<FileDialog>(form, "openFileDialog1").InitialDirectory = Path.GetDirectoryName((string)answer);
+				files.InitialDirectory = Path.GetDirectoryName((string)answer);
 			}
 		}
 		timer.Start();
