@@ -143,7 +143,8 @@ public class BarcodeSampleTests : IDisposable
 	public void ImportAnsweredYesRestoresTheExportedSettingsAfterSetToDefault()
 	{
 		ApplyMultipleIndefinitelyAndCodes0And32();
-		Ui.OnTab<TextBox>(form, "txtBox_SettingFilePath").Text = Path.GetTempFileName();
+		string file = Path.GetTempFileName();
+		Ui.OnTab<TextBox>(form, "txtBox_SettingFilePath").Text = file;
 		Assert.Equal(new string[] { "Export the settings successfully" }, Ui.Answer(form, "btn_Export", DialogResult.OK));
 		Ui.Click(form, "btn_SetToDefault");
 		Assert.Equal(BCRReadMode.BCR_READMODE_SINGLE, Reader.ReadMode);
@@ -153,6 +154,16 @@ public class BarcodeSampleTests : IDisposable
 		Assert.Equal(new string[] { "Inport the settings?", "Inport the Settings successfully" }, Ui.Answer(form, "btn_Inport", DialogResult.Yes, DialogResult.OK));
 		Assert.Equal(BCRReadMode.BCR_READMODE_MULTI, Reader.ReadMode);
 		Assert.Equal(BCRReadTime.BCR_READTIME_INFINITE, Reader.ReadTime);
+		Assert.Equal(1L | 1L << 32, Reader.ReadableCodes);
+
+		// Of a file longer than 260 bytes, the first 260 are imported.
+		Ui.Click(form, "btn_SetToDefault");
+		using (FileStream longer = File.OpenWrite(file))
+		{
+			longer.SetLength(300);
+		}
+		Ui.Answer(form, "btn_Inport", DialogResult.Yes, DialogResult.OK);
+		Assert.Equal(BCRReadMode.BCR_READMODE_MULTI, Reader.ReadMode);
 		Assert.Equal(1L | 1L << 32, Reader.ReadableCodes);
 	}
 

@@ -907,20 +907,25 @@ namespace Barcode_Smaple
 				MessageBox.Show("Please enter the path of file!","Warning", MessageBoxButtons.OK,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1);
 				return;
 			}
-			// The settings file must fit in 260 bytes, because Read is asked for the file's full
-			// length.
+			// The settings fit in 260 bytes: of a longer file, only the first 260 bytes are read.
 			byte[] readBuffer = new byte[260];
 			System.IO.FileInfo fInfo = new System.IO.FileInfo(this.txtBox_SettingFilePath.Text);
 			System.IO.FileStream fsRead = fInfo.Open(System.IO.FileMode.Open);
 			// The file is read before the user confirms, and it is closed whichever answer is
-			// given.
-			fsRead.Read(readBuffer,0,(int)fInfo.Length);
-			if(MessageBox.Show("Inport the settings?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			// given, or whatever fails.
+			try
 			{
-				this.BCR.BarcodeSettings = readBuffer;
-				MessageBox.Show("Inport the Settings successfully");
+				fsRead.Read(readBuffer,0,(int)Math.Min(fInfo.Length, readBuffer.Length));
+				if(MessageBox.Show("Inport the settings?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				{
+					this.BCR.BarcodeSettings = readBuffer;
+					MessageBox.Show("Inport the Settings successfully");
+				}
 			}
-			fsRead.Close();
+			finally
+			{
+				fsRead.Close();
+			}
 		}
 
 		private void btn_Export_Click(object sender, System.EventArgs e)
