@@ -786,10 +786,10 @@ namespace Barcode_Smaple
 		{
 			if(openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				// Only the last three characters are compared, exactly as written, so only names
-				// ending in lower-case "wav" are taken.
+				// Only the last three characters are compared, in any case, so only names ending
+				// in "wav" are taken.
 				string exName = openFileDialog1.FileName.Substring(openFileDialog1.FileName.Length -3);
-				if (exName == "wav")
+				if (exName.ToLower() == "wav")
 				{
 					this.txtBox_WaveFile.Text = openFileDialog1.FileName;
 				}
