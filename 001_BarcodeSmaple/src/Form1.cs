@@ -688,10 +688,10 @@ namespace Barcode_Smaple
 				this.chkBox_EnableEmulator.Checked = false;
 			}
             
-			// This assignment raises ValueChanged, which refreshes the volume label. If the volume
-			// is 0 the value does not change, no event fires, and the label keeps its designer
-			// text. The value must fall within the slider's 0 to 3 range.
+			// The value must fall within the slider's 0 to 3 range. At 0 the value does not change
+			// and no ValueChanged fires, so the volume label is refreshed here.
 			this.trackBar_BuzzerVolume.Value = (int)BCR.BuzzerVolume;
+			this.trackBar_BuzzerVolume_ValueChanged(this, EventArgs.Empty);
 			this.txtBox_WaveFile.Text = BCR.BeepFile;
             
             
