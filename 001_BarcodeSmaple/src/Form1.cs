@@ -705,7 +705,8 @@ namespace Barcode_Smaple
 			BCRReadTime time = 0;
 			time = BCR.ReadTime;
 			// "Indefinitely" is item 10, after the nine one-second steps. It maps to the named
-			// constant instead of a cast, and 851 must keep the same mapping.
+			// constant instead of a cast, and btn_ReadableCodeApply_Click must keep the same
+			// mapping.
 			if (time == BCRReadTime.BCR_READTIME_INFINITE)
 			{
 				this.comBox_ReadTime.SelectedIndex = 10;
