@@ -938,10 +938,10 @@ namespace Barcode_Smaple
 			}
 			System.IO.FileInfo fInfo = new System.IO.FileInfo(this.txtBox_SettingFilePath.Text);
 			// FileMode.Create replaces any existing file at this path.
-			System.IO.FileStream fsRead = fInfo.Open(System.IO.FileMode.Create);
-			fsRead.Write(BCR.BarcodeSettings,0,BCR.BarcodeSettings.Length);
+			System.IO.FileStream fsWrite = fInfo.Open(System.IO.FileMode.Create);
+			fsWrite.Write(BCR.BarcodeSettings,0,BCR.BarcodeSettings.Length);
 			MessageBox.Show("Export the settings successfully");
-			fsRead.Close();
+			fsWrite.Close();
 		}
 
 		private void btn_SetToDefault_Click(object sender, System.EventArgs e)
