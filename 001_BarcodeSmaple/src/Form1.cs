@@ -696,14 +696,12 @@ namespace Barcode_Smaple
             
             
 			// Set the read option value
-			BCRReadMode mode = 0;
-			mode = BCR.ReadMode;
+			BCRReadMode mode = BCR.ReadMode;
 			// This assumes the read mode values are 0 and 1, in the same order as the "Single" and
 			// "Multiple" items.
 			this.comBox_ReadMode.SelectedIndex = (int)mode;
             
-			BCRReadTime time = 0;
-			time = BCR.ReadTime;
+			BCRReadTime time = BCR.ReadTime;
 			// "Indefinitely" is item 10, after the nine one-second steps. It maps to the named
 			// constant instead of a cast, and btn_ReadableCodeApply_Click must keep the same
 			// mapping.
@@ -729,7 +727,7 @@ namespace Barcode_Smaple
 				this.panel1.Controls.Add(chkBox_ReadableCode[i]);
 				this.chkBox_ReadableCode[i].Size = new System.Drawing.Size(100,15);
 				this.chkBox_ReadableCode[i].Location = new System.Drawing.Point(x, y);
-				this.chkBox_ReadableCode[i].Text = ReadableCodesList[i].ToString();
+				this.chkBox_ReadableCode[i].Text = ReadableCodesList[i];
 				y += 20;
 			}
             
