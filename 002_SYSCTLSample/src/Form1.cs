@@ -1124,9 +1124,7 @@ namespace SYSCTL_Sample
 		/// </summary>
 		private void button_clear_Click(object sender, System.EventArgs e)
 		{
-			int SelectedIndex = -1;
-
-			SelectedIndex = LISTBOX_FNKey.SelectedIndex;
+			int SelectedIndex = LISTBOX_FNKey.SelectedIndex;
 			// SelectedIndex ≠ −１の場合は、要素を選択された場合の処理です。
 			if(SelectedIndex != -1)
 			{
@@ -1145,9 +1143,7 @@ namespace SYSCTL_Sample
 		/// </summary>
 		private void BTN_Broswe_Click(object sender, System.EventArgs e)
 		{
-			int SelectedIndex = -1;
-
-			SelectedIndex = LISTBOX_FNKey.SelectedIndex;
+			int SelectedIndex = LISTBOX_FNKey.SelectedIndex;
 
 			// SelectedIndex ≠ −１の場合は、要素を選択された場合の処理です。
 			if(SelectedIndex != -1)
