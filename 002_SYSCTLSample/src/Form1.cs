@@ -1105,7 +1105,7 @@ namespace SYSCTL_Sample
 		private void BTN_FNKeyDefault_Click(object sender, System.EventArgs e)
 		{
 			LISTBOX_FNKey.Items.Clear();
-			for(int i = 0; i < 6; i++)
+			for(int i = 0; i < DefaultFNKeyList.Length; i++)
 			{
 				if (i < 4)
 				{
